@@ -36,15 +36,20 @@ namespace WpfApplication1
             long i;
             long seed ;
 
-            // Parse throws on empty, non-numeric or out-of-range text. Only empty fields are
-            // checked above.
-            seed = long.Parse(textboxnum.Text);
-            int m = int.Parse(min.Text);
-            int ma = int.Parse(max.Text);
+            // The key filter still lets shifted digits and pasted text through, and a long run of
+            // digits can overflow, so text that does not parse is asked for again like an empty field.
+            if (!long.TryParse(textboxnum.Text, out seed)) { MessageBox.Show("请输入随机数数量"); return; }
+            int m, ma;
+            if (!int.TryParse(min.Text, out m)) { MessageBox.Show("请输入最小值"); return; }
+            if (!int.TryParse(max.Text, out ma)) { MessageBox.Show("请输入最大值"); return; }
             // Equal bounds are rejected too, so the range always holds at least one value.
             if (ma <= m) { MessageBox.Show("最大值不能小于最小值，请重新输入！"); return; }
             // Slot 0 is never used. Values live in 1..seed, so n numbers need n+1 slots.
-            long[] ran = new long[seed+1];
+            // A count too large for one array is asked for again as well.
+            long[] ran;
+            try { ran = new long[seed+1]; }
+            catch (OutOfMemoryException) { MessageBox.Show("请输入随机数数量"); return; }
+            catch (OverflowException) { MessageBox.Show("请输入随机数数量"); return; }
             System.Random rr = new System.Random();
             for (i = 1; i <= seed; i++)
             {
