@@ -34,37 +34,37 @@ namespace WpfApplication1
             else if (max.Text == ""){ MessageBox.Show("请输入最大值"); return; }
             
             long i;
-            long seed ;
+            long count ;
 
             // The key filter still lets shifted digits and pasted text through, and a long run of
             // digits can overflow, so text that does not parse is asked for again like an empty field.
-            if (!long.TryParse(textboxnum.Text, out seed)) { MessageBox.Show("请输入随机数数量"); return; }
-            int m, ma;
-            if (!int.TryParse(min.Text, out m)) { MessageBox.Show("请输入最小值"); return; }
-            if (!int.TryParse(max.Text, out ma)) { MessageBox.Show("请输入最大值"); return; }
+            if (!long.TryParse(textboxnum.Text, out count)) { MessageBox.Show("请输入随机数数量"); return; }
+            int minValue, maxValue;
+            if (!int.TryParse(min.Text, out minValue)) { MessageBox.Show("请输入最小值"); return; }
+            if (!int.TryParse(max.Text, out maxValue)) { MessageBox.Show("请输入最大值"); return; }
             // Equal bounds are rejected too, so the range always holds at least one value.
-            if (ma <= m) { MessageBox.Show("最大值不能小于最小值，请重新输入！"); return; }
-            // Slot 0 is never used. Values live in 1..seed, so n numbers need n+1 slots.
+            if (maxValue <= minValue) { MessageBox.Show("最大值不能小于最小值，请重新输入！"); return; }
+            // Slot 0 is never used. Values live in 1..count, so n numbers need n+1 slots.
             // A count too large for one array is asked for again as well.
-            long[] ran;
-            try { ran = new long[seed+1]; }
+            long[] numbers;
+            try { numbers = new long[count+1]; }
             catch (OutOfMemoryException) { MessageBox.Show("请输入随机数数量"); return; }
             catch (OverflowException) { MessageBox.Show("请输入随机数数量"); return; }
-            System.Random rr = new System.Random();
-            for (i = 1; i <= seed; i++)
+            System.Random random = new System.Random();
+            for (i = 1; i <= count; i++)
             {
-                // The upper bound of Next is exclusive, so values fall in m..ma-1. For example, 1
-                // and 10 give 1 to 9.
-                ran[i] = rr.Next(m, ma);
+                // The upper bound of Next is exclusive, so values fall in minValue..maxValue-1. For
+                // example, 1 and 10 give 1 to 9.
+                numbers[i] = random.Next(minValue, maxValue);
             }
 
             // The relative name resolves against the current directory. The file-time stamp gives
             // each run a new name.
             using (System.IO.StreamWriter file = new System.IO.StreamWriter("Randomfile" + System.DateTime.Now.ToFileTime() + ".txt"))//创建文件
             {
-                for (i = 1; i <= seed; i++)
+                for (i = 1; i <= count; i++)
                 {
-                    file.Write(ran[i].ToString() + ",");
+                    file.Write(numbers[i].ToString() + ",");
                     // Every value gets a trailing comma, and a line break follows every tenth. For
                     // example, 25 values give two full lines and a third line of five.
                     if (i % 10 == 0)
